@@ -18,6 +18,14 @@ namespace PersonalApplication
             {
                 //创建一个文件夹路径Record,创建在程序的目录下面
                 string parentFolderPath = Application.StartupPath+"\\Reocrds";
+                if (!FileOperation.isDirectoryPath(parentFolderPath))
+                {
+                    System.IO.Directory.CreateDirectory(parentFolderPath);
+                }
+                //记录追加到Record.txt的末尾
+                string recordPath = parentFolderPath + "\\Record.txt";
+                string old = FileOperation.isFilePath(recordPath) ? FileOperation.read(recordPath) : "";
+                FileOperation.write(recordPath, old + content + Environment.NewLine);
             }
             catch (Exception)
             {

@@ -179,7 +179,12 @@ namespace PersonalApplication3
         public static DataTable ReadExcelTableToDataTable(string filePath)
         {
             DataTable dt = new DataTable();
-            OleDbConnection con = new OleDbConnection(connectionString);
+            OleDbConnection con = new OleDbConnection(connectionString + filePath);
+            con.Open();
+            //第一个工作表的名字
+            string sheetName = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null).Rows[0]["TABLE_NAME"].ToString();
+            new OleDbDataAdapter("select * from [" + sheetName + "]", con).Fill(dt);
+            con.Close();
             return dt;
         }
         

@@ -1,0 +1,9 @@
+namespace PersonalApplication3
+{
+    /// <summary>
+    /// 数据定义操作类
+    /// </summary>
+    public class DataDefinitionOperation : ObjectClass
+    {
+    }
+}
