@@ -34,8 +34,8 @@ public class LibraryTests
     {
         string path = TempPath("list.xml");
         Assert.True(FileSerializeOperation<string>.Write(path, new List<string> { "a", "b" }));
-        List<string> lst;
-        Assert.True(FileSerializeOperation<string>.Read(path, out lst));
+        List<string> lst = null;
+        Assert.True(FileSerializeOperation<string>.Read(path, ref lst));
         Assert.Equal(new[] { "a", "b" }, lst);
 
         Assert.True(FileSerializeOperation<DateTime>.Write(path, new DateTime(2024, 1, 5)));
@@ -51,7 +51,7 @@ public class LibraryTests
         File.WriteAllText(path, "<not a list");
         List<string> lst = null;
         bool read = true;
-        var shown = Dialogs.Close(() => read = FileSerializeOperation<string>.Read(path, out lst));
+        var shown = Dialogs.Close(() => read = FileSerializeOperation<string>.Read(path, ref lst));
         Assert.False(read);
         Assert.Empty(lst);
         Assert.StartsWith("反序列化失败", Assert.Single(shown));

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using PersonalApplication;
-using PersonalApplication5;
 using System.Threading;
 using PersonalApplication4;
 
@@ -55,9 +54,9 @@ namespace alarm_clock
 
         public TimerForm()
         {
-            // HideForm and the screen-saver loop run on worker threads and touch the form
-            // directly. This turns off the check that would otherwise throw
-            // InvalidOperationException for those calls under the debugger.
+            // The screen-saver loop runs on a worker thread and touches the form directly
+            // (HideForm hands its Hide to the UI thread). This turns off the check that would
+            // otherwise throw InvalidOperationException for those calls under the debugger.
             Control.CheckForIllegalCrossThreadCalls = false;
             InitializeComponent();
         }
@@ -149,7 +148,7 @@ namespace alarm_clock
             {
                 // At startup the form shows for 5 s and then hides to the tray.
                 Thread.Sleep(5000);
-                this.Hide();
+                this.Invoke(new MethodInvoker(this.Hide));
             }
             catch (Exception ex)
             {
@@ -164,7 +163,7 @@ namespace alarm_clock
             {
                 // The startup shortcut is registered only while the marker file is absent.
                 string markPath = Application.StartupPath + "\\mark1.txt";
-                if (PersonalApplication4.OL.fileOperation.isFilePath(markPath))
+                if (FileOperation.isFilePath(markPath))
                 {
                 }
                 else
@@ -172,8 +171,8 @@ namespace alarm_clock
                     if(controlPanelInfos.isRunTaskRunPlayFormToTop_ ==
                         ControlPanelInfos.isRunTaskRunPlayFormToTop.true_1)
                     {
-                        PersonalApplication5.OL.windowsSystemOperation.StartMachineAutoRunExecuteProgram_StartMenuStartup(Application.ExecutablePath,
-                            PersonalApplication5.WindowsSystemOperation.ShortcutWayOpenWindowStyle.minimized, "startingUp");
+                        PersonalApplication.WindowsSystemOperation.StartMachineAutoRunExecuteProgram_StartMenuStartup(Application.ExecutablePath,
+                            PersonalApplication.WindowsSystemOperation.ShortcutWayOpenWindowStyle.minimized, "startingUp");
                     }
                 }
 
@@ -210,7 +209,7 @@ namespace alarm_clock
 
                     controlPanelInfos = ControlPanel.readControlPanelInfosFile();
 
-                    if (PersonalApplication4.OL.fileOperation.isFilePath(controlPanelInfos.backImagePath))
+                    if (FileOperation.isFilePath(controlPanelInfos.backImagePath))
                     {
                         listView1.BackgroundImage = Image.FromFile(controlPanelInfos.backImagePath);
                     }

@@ -108,7 +108,7 @@ namespace PersonalApplication
         /// <param name="path">指定的文件路径</param>
         /// <param name="lst">反序列化得到的对象集合</param>
         /// <returns>成功返回true，失败返回false</returns>
-        public static Boolean Read(String path, out List<T> lst)
+        public static Boolean Read(String path, ref List<T> lst)
         {
             Boolean flag = true;
 
