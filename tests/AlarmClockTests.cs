@@ -100,6 +100,7 @@ public class AlarmClockTests
         Assert.Equal("睡觉", form.listView1.Items[1].SubItems[3].Text);
         Click(form, "timer2_Tick");
         Assert.Contains("闹钟个数：2", Field<ToolStripStatusLabel>(form, "toolStripStatusLabelClocksNumber").Text);
+        Assert.Contains("当前时间：" + DateTime.Now.ToString("yyyy-MM-dd"), Field<ToolStripStatusLabel>(form, "toolStripStatusLabelDateTimeNow").Text);
         Assert.Contains("Arguments=startingUp", File.ReadAllText(shortcut));
         Assert.Contains("WindowStyle=7", File.ReadAllText(shortcut));
         Assert.True(form.Visible);
