@@ -186,7 +186,7 @@ public class AlarmClockTests
         form.showClocks();
 
         Func<Form_PromptString> promptForm = () => Application.OpenForms.OfType<Form_PromptString>().FirstOrDefault(f => f.Tag == prompt);
-        Assert.True(Pump(() => promptForm() != null && File.Exists(marker) && SystemOperationTests.WaitForLines(log, 0).Length > 0, 10000));
+        Assert.True(Pump(() => promptForm() != null && File.Exists(marker) && File.Exists(log), 10000));
         Assert.Equal("shutdown.exe -s -t 0", SystemOperationTests.WaitForLines(log, 1).Single());
         Assert.Contains("起床", promptForm().Controls.Cast<Control>().Select(c => c.Text));
         Player player = Application.OpenForms.OfType<Player>().First(p => p.axWindowsMediaPlayer1.URL == "/music/wake.wav");
