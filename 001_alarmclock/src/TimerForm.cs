@@ -795,6 +795,7 @@ namespace alarm_clock
         {
             WriteClockFile();
             Thread.Sleep(200);
+            notifyIcon1.Dispose();
             Environment.Exit(1);
         }
 
