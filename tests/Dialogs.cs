@@ -13,7 +13,7 @@ using Xunit;
 
 /// <summary>
 /// Runs a piece of code and closes every modal window (MessageBox or dialog) it shows, keeping their texts;
-/// onShown may work a dialog (not a MessageBox) before it is closed.
+/// onShown may work a dialog (not a MessageBox) before it is closed. The screen saver is left to the test that works it.
 /// </summary>
 static class Dialogs
 {
@@ -29,7 +29,7 @@ static class Dialogs
         timer.Tick += (s, e) =>
         {
             if (level != depth) return;
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is ScreenColor.Form2)).ToList())
             {
                 FieldInfo message = f.GetType().GetField("msgbox_text", Any);
                 texts.Add(message != null ? (string)message.GetValue(f) : f.Text);
