@@ -25,7 +25,7 @@ namespace alarm_clock
 
         /// <summary>
         /// timer1_Tick adds entries here on the UI thread, and RunPromptForm drains it on
-        /// runCheckThread.
+        /// runCheckThread, both under a lock on the list.
         /// </summary>
         public static List<AlarmClock> runClocksList = new List<AlarmClock>();
 
@@ -47,7 +47,7 @@ namespace alarm_clock
         public int playBaoshi = 0;
 
         /// <summary>
-        /// This holds the time strings of daily entries that have already run.
+        /// This holds the daily entries that have already run.
         /// timerTemporaryDeposit clears it.
         /// </summary>
         List<object> listShiFenMiaoClock = new List<object>();
@@ -76,16 +76,22 @@ namespace alarm_clock
         //执行;检查到达时间的闹钟
         public void RunPromptForm()
         {
-            // This runs on runCheckThread. Every 100 ms it hands queued prompt entries to the UI
-            // thread one by one, then empties the queue so each entry is shown once.
+            // This runs on runCheckThread. Every 100 ms it takes the queued prompt entries out of
+            // the queue under its lock, then hands them to the UI thread one by one, so each entry
+            // is shown once and none added meanwhile is lost.
             while(true)
             {
                 int i=0;
-                for(i=0;i<runClocksList.Count;i++)
+                List<AlarmClock> clocks;
+                lock (runClocksList)
                 {
-                    CallShowPromptForm(runClocksList[i]);
+                    clocks = new List<AlarmClock>(runClocksList);
+                    runClocksList.Clear();
                 }
-                runClocksList.Clear();
+                for(i=0;i<clocks.Count;i++)
+                {
+                    CallShowPromptForm(clocks[i]);
+                }
                 Thread.Sleep(100);
             }
         }
@@ -240,7 +246,8 @@ namespace alarm_clock
         public void WriteClockFile()
         {
             // The write runs on its own thread, so every caller returns before the file is
-            // written. ExitSystem waits 200 ms for it and then ends the process.
+            // written. ExitSystem calls WriteToFile on the UI thread instead, so the whole file
+            // is written before it ends the process.
             Thread t = new Thread(new ThreadStart(WriteToFile));
             t.Start();
         }
@@ -419,7 +426,7 @@ namespace alarm_clock
                                 switch (ac.clockType)
                                 {
                                     case AlarmClock.ClockType.prompt:
-                                        runClocksList.Add(ac);
+                                        lock (runClocksList) runClocksList.Add(ac);
                                         break;
                                     case AlarmClock.ClockType.systemOperation:
                                         // The list is saved before the shutdown, restart or logoff
@@ -452,12 +459,11 @@ namespace alarm_clock
                             {
                                 // A daily entry stays valid, so this list blocks repeats during
                                 // the same second. The timer ticks about five times in that
-                                // second. The key is the time text, so two valid daily entries
-                                // with the same time share one key, and only the first in list
-                                // order runs.
-                                if (listShiFenMiaoClock.Contains(zhi) == false)
+                                // second. The key is the entry itself, so two valid daily entries
+                                // with the same time both run.
+                                if (listShiFenMiaoClock.Contains(ac) == false)
                                 {
-                                    listShiFenMiaoClock.Add(zhi);
+                                    listShiFenMiaoClock.Add(ac);
                                     timerTemporaryDeposit.Enabled = true;
                                     // Column 1 holds the command text: a program path or a
                                     // system-operation name.
@@ -465,7 +471,7 @@ namespace alarm_clock
                                     switch (ac.clockType)
                                     {
                                         case AlarmClock.ClockType.prompt:
-                                            runClocksList.Add(ac);
+                                            lock (runClocksList) runClocksList.Add(ac);
                                             break;
                                         case AlarmClock.ClockType.systemOperation:
                                             if (isChanged)
@@ -793,8 +799,7 @@ namespace alarm_clock
 
         public void ExitSystem()
         {
-            WriteClockFile();
-            Thread.Sleep(200);
+            WriteToFile();
             notifyIcon1.Dispose();
             Environment.Exit(1);
         }
