@@ -99,8 +99,9 @@ public class LibraryTests
     [Fact]
     public void DateTimeDisposeFormatsAFixedDate()
     {
-        var d = new DateTimeDispose(new DateTime(2024, 1, 5, 14, 5, 9));
+        var d = new DateTimeDispose(new DateTime(2024, 1, 5, 14, 5, 9, 500));
         Assert.Equal("2024-01-05 14:05:09", d.GetCommonFormatDateTimeString());
+        Assert.Equal("500", d.GetMillisecond());
         Assert.Equal("02", d.GetHour());
         Assert.Equal("14", d.GetHour_ToTwentyFourHours());
         Assert.Equal("Friday", d.GetDayOfWeek());

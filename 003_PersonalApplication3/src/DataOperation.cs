@@ -126,14 +126,17 @@ namespace PersonalApplication3
                 // while a reader is still using con also closes that reader's connection.
                 open();
                 SqlCommand scom = new SqlCommand(sql, con);
-                // If ExecuteNonQuery throws, close() is skipped and the connection stays open. The
-                // method then returns 0, the same as an update that affected no rows.
+                // If ExecuteNonQuery throws, the connection is still closed in finally. The method
+                // then returns 0, the same as an update that affected no rows.
                 i = scom.ExecuteNonQuery();
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }
@@ -148,11 +151,14 @@ namespace PersonalApplication3
                 open();
                 SqlCommand scom = new SqlCommand(sql, con);
                 i = scom.ExecuteNonQuery();
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }
@@ -172,12 +178,14 @@ namespace PersonalApplication3
                 // this call throws when it is added to another command.
                 scom.Parameters.Add(sp);
                 i = scom.ExecuteNonQuery();
-
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }
@@ -191,12 +199,14 @@ namespace PersonalApplication3
                 SqlCommand scom = new SqlCommand(sql, con);
                 scom.Parameters.Add(sp);
                 i = scom.ExecuteNonQuery();
-
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }
@@ -215,12 +225,14 @@ namespace PersonalApplication3
                 // reuse.
                 scom.Parameters.AddRange(sps);               
                 i = scom.ExecuteNonQuery();
-
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }
@@ -234,12 +246,14 @@ namespace PersonalApplication3
                 SqlCommand scom = new SqlCommand(sql, con);
                 scom.Parameters.AddRange(sps);
                 i = scom.ExecuteNonQuery();
-
-                close();
             }
             catch (System.Exception e)
             {
                 RecordAndShowExceptionMessage(e,"更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return i;
         }

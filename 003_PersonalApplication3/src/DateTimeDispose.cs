@@ -67,9 +67,8 @@ namespace PersonalApplication3
         }
         public string GetMillisecond()
         {
-            // "fffffff" gives seven digits of fraction, in units of 100 ns rather than
-            // milliseconds; 0.5 s becomes "5000000".
-            return this.dateTime.ToString("fffffff");
+            // "fff" gives the three digits of milliseconds; 0.5 s becomes "500".
+            return this.dateTime.ToString("fff");
         }
         /// <summary>
         /// This returns the English enum name, such as "Monday", whatever the current culture is.

@@ -111,16 +111,18 @@ namespace PersonalApplication3
             int gs = 0;
             try
             {
-                // The connection is closed again only on success. If the statement throws, close()
-                // is skipped and the connection stays open.
+                // The connection is closed again in finally, whether the statement succeeds or throws.
                 open();
                 OleDbCommand cmd = new OleDbCommand(sql, con);
                 gs = cmd.ExecuteNonQuery();
-                close();
             }
             catch (Exception ex)
             {
                 RecordAndShowExceptionMessage(ex, "更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             // A return of 0 can mean either no rows were affected or the update failed.
             return gs;
@@ -139,11 +141,14 @@ namespace PersonalApplication3
                 OleDbCommand cmd = new OleDbCommand(sql, con);
                 cmd.Parameters.Add(sp);
                 gs = cmd.ExecuteNonQuery();
-                close();
             }
             catch (Exception ex)
             {
                 RecordAndShowExceptionMessage(ex, "更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return gs;
         }
@@ -163,11 +168,14 @@ namespace PersonalApplication3
                 // the ? placeholders in the SQL text.
                 cmd.Parameters.AddRange(sps);
                 gs = cmd.ExecuteNonQuery();
-                close();
             }
             catch (Exception ex)
             {
                 RecordAndShowExceptionMessage(ex, "更新基础操作出错：");
+            }
+            finally
+            {
+                close();
             }
             return gs;
         }
