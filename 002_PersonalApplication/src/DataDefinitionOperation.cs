@@ -88,14 +88,20 @@ namespace PersonalApplication
 
             SqlDataReader sda = data.query("select * from " + listName);
 
-            if (sda != null)
+            try
             {
-                while (sda.Read())
+                if (sda != null)
                 {
-                    aList.Add(sda[columnName].ToString());
+                    while (sda.Read())
+                    {
+                        aList.Add(sda[columnName].ToString());
+                    }
                 }
             }
-            data.close();
+            finally
+            {
+                data.close();
+            }
 
             return aList;
         }
@@ -118,20 +124,26 @@ namespace PersonalApplication
 
             SqlDataReader sda = data.query(sql);
 
-            if (sda != null)
+            try
             {
-                if (sda.Read())
+                if (sda != null)
                 {
-                    int clumnNumber = sda.FieldCount;
-
-                    for (int i = 0; i < clumnNumber; i++ )
+                    if (sda.Read())
                     {
-                        aList.Add(sda[i].ToString());
-                    }
+                        int clumnNumber = sda.FieldCount;
+
+                        for (int i = 0; i < clumnNumber; i++ )
+                        {
+                            aList.Add(sda[i].ToString());
+                        }
                     
+                    }
                 }
             }
-            data.close();
+            finally
+            {
+                data.close();
+            }
             
             return aList;
         }
@@ -152,21 +164,27 @@ namespace PersonalApplication
 
             SqlDataReader sda = data.query(sql);
 
-            if (sda != null)
+            try
             {
-
-                while (sda.Read())
+                if (sda != null)
                 {
-                    int clumnNumber = sda.FieldCount;
 
-                    for (int i = 0; i < clumnNumber; i++)
+                    while (sda.Read())
                     {
-                        aList.Add(sda[i].ToString());
-                    }
+                        int clumnNumber = sda.FieldCount;
 
+                        for (int i = 0; i < clumnNumber; i++)
+                        {
+                            aList.Add(sda[i].ToString());
+                        }
+
+                    }
                 }
             }
-            data.close();
+            finally
+            {
+                data.close();
+            }
 
             return aList;
         }
@@ -189,14 +207,20 @@ namespace PersonalApplication
 
             SqlDataReader sda = data.query(sql);
 
-            if (sda != null)
+            try
             {
-                while (sda.Read())
+                if (sda != null)
                 {
-                    ++rowNumber;
+                    while (sda.Read())
+                    {
+                        ++rowNumber;
+                    }
                 }
             }
-            data.close();
+            finally
+            {
+                data.close();
+            }
             return rowNumber;
 
         }
@@ -259,15 +283,21 @@ namespace PersonalApplication
 
             SqlDataReader sda = data.query(sql);
 
-            if (sda != null)
+            try
             {
-                if (sda.Read())
+                if (sda != null)
                 {
-                    if (sda[0] != null)
-                        result = sda[0].ToString();
+                    if (sda.Read())
+                    {
+                        if (sda[0] != null)
+                            result = sda[0].ToString();
+                    }
                 }
             }
-            data.close();
+            finally
+            {
+                data.close();
+            }
             return result;
         }
         

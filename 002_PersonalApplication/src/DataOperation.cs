@@ -136,8 +136,6 @@ namespace PersonalApplication
                 
 
                 row = cmd.ExecuteNonQuery(); 
-
-                close();
             }
             catch (Exception e)
             {
@@ -145,6 +143,10 @@ namespace PersonalApplication
                 MessageBox.Show("更新基础操作出错：" + e.Message);
 
 
+            }
+            finally
+            {
+                close();
             }
          
             return row;
