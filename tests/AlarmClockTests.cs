@@ -28,7 +28,7 @@ public class AlarmClockTests
     static void UseFolder()
     {
         Directory.CreateDirectory(Folder);
-        TimerForm.WorkDictionary = Folder;
+        TimerForm.WorkDirectory = Folder;
         TimerForm.FilePath = Folder + "/AlarmClock.clocks";
     }
 

@@ -16,7 +16,7 @@ namespace alarm_clock
         //运行参数文件的路径
         public static string InfosFilePath
         {
-            get { return TimerForm.WorkDictionary + "/ControlPanelInfos.infos"; }
+            get { return TimerForm.WorkDirectory + "/ControlPanelInfos.infos"; }
         }
 
         public ControlPanel()

@@ -19,7 +19,7 @@ namespace alarm_clock
 
         public static string FilePath = Application.StartupPath + "/AlarmClock.clocks";
 
-        public static string WorkDictionary = Application.StartupPath ;
+        public static string WorkDirectory = Application.StartupPath ;
 
         public AlarmClocks acs;
 
@@ -194,7 +194,7 @@ namespace alarm_clock
 
                 acs = new AlarmClocks();
 
-                System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(WorkDictionary);
+                System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(WorkDirectory);
                 // Settings, the background image and the screen-saver thread are loaded only when
                 // the folder and the clocks file already exist. Otherwise controlPanelInfos keeps
                 // its defaults.
@@ -416,10 +416,10 @@ namespace alarm_clock
                         // to "无效" keep the entry from running again on the next tick.
                         if (dt.ToString().Equals(d.ToString()))
                         {
-                            string hfgfdh = item.SubItems[2].Text;
-                            if (hfgfdh.Equals("有效"))
+                            string valid = item.SubItems[2].Text;
+                            if (valid.Equals("有效"))
                             {
-                                string sfdhrt = item.SubItems[1].Text.ToString();
+                                string command = item.SubItems[1].Text.ToString();
                                 isChanged = true;
                                 item.SubItems[2].Text = "无效";
                                 acs.setOneClockNotValid(ac);
@@ -438,10 +438,10 @@ namespace alarm_clock
                                             isChanged = false;
                                         }
                                         System.Threading.Thread.Sleep(2000);
-                                        SystemOperation(sfdhrt);
+                                        SystemOperation(command);
                                         break;
                                     case AlarmClock.ClockType.startProgram:
-                                        System.Diagnostics.Process.Start(sfdhrt);
+                                        System.Diagnostics.Process.Start(command);
                                         break;
                                 }
                             }
@@ -454,8 +454,8 @@ namespace alarm_clock
                         //判断时分秒是否已到
                         if (dtss.Equals(zhi))
                         {
-                            string sdum = item.SubItems[2].Text;
-                            if (sdum.Equals("有效"))
+                            string valid = item.SubItems[2].Text;
+                            if (valid.Equals("有效"))
                             {
                                 // A daily entry stays valid, so this list blocks repeats during
                                 // the same second. The timer ticks about five times in that
@@ -467,7 +467,7 @@ namespace alarm_clock
                                     timerTemporaryDeposit.Enabled = true;
                                     // Column 1 holds the command text: a program path or a
                                     // system-operation name.
-                                    string isfdhsdr = item.SubItems[1].Text.ToString();
+                                    string command = item.SubItems[1].Text.ToString();
                                     switch (ac.clockType)
                                     {
                                         case AlarmClock.ClockType.prompt:
@@ -480,10 +480,10 @@ namespace alarm_clock
                                                 isChanged = false;
                                             }
                                             System.Threading.Thread.Sleep(2000);
-                                            SystemOperation(isfdhsdr);
+                                            SystemOperation(command);
                                             break;
                                         case AlarmClock.ClockType.startProgram:
-                                            System.Diagnostics.Process.Start(isfdhsdr);
+                                            System.Diagnostics.Process.Start(command);
                                             break;
                                     }
                                 }
@@ -689,7 +689,7 @@ namespace alarm_clock
 
         }
 
-        public void DeleteColor()
+        public void DeleteClock()
         {
             if (listView1.SelectedItems.Count > 0)
             {
@@ -714,7 +714,7 @@ namespace alarm_clock
         }
         private void 删除闹钟ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DeleteColor();
+            DeleteClock();
         }
 
         private void 设置无效ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -997,7 +997,7 @@ namespace alarm_clock
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            DeleteColor();
+            DeleteClock();
         }
 
         private void 定时运行OToolStripMenuItem_Click(object sender, EventArgs e)
