@@ -397,7 +397,7 @@ public class AlarmClockTests
         Assert.Equal("00:00:00.0", time.Text);
         stopwatch.Close();
 
-        Click(form, "bobToolStripMenuItem_Click");
+        Click(form, "播放器PToolStripMenuItem_Click");
         Player player = Application.OpenForms.OfType<Player>().Last();
         Pump(() => false, 300);
         Assert.True(player.Visible);

@@ -45,7 +45,7 @@ namespace alarm_clock
             this.ToolStripMenuItemToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this.辅助工具TToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.计时器CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.bobToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.播放器PToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.系统SToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.控制面板CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -210,7 +210,7 @@ namespace alarm_clock
             // 
             this.辅助工具TToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.计时器CToolStripMenuItem,
-            this.bobToolStripMenuItem});
+            this.播放器PToolStripMenuItem});
             this.辅助工具TToolStripMenuItem.Name = "辅助工具TToolStripMenuItem";
             this.辅助工具TToolStripMenuItem.Size = new System.Drawing.Size(83, 21);
             this.辅助工具TToolStripMenuItem.Text = "辅助工具(&T)";
@@ -222,12 +222,12 @@ namespace alarm_clock
             this.计时器CToolStripMenuItem.Text = "计时器(&C)";
             this.计时器CToolStripMenuItem.Click += new System.EventHandler(this.计时器CToolStripMenuItem_Click);
             // 
-            // bobToolStripMenuItem
+            // 播放器PToolStripMenuItem
             // 
-            this.bobToolStripMenuItem.Name = "bobToolStripMenuItem";
-            this.bobToolStripMenuItem.Size = new System.Drawing.Size(128, 22);
-            this.bobToolStripMenuItem.Text = "播放器(&P)";
-            this.bobToolStripMenuItem.Click += new System.EventHandler(this.bobToolStripMenuItem_Click);
+            this.播放器PToolStripMenuItem.Name = "播放器PToolStripMenuItem";
+            this.播放器PToolStripMenuItem.Size = new System.Drawing.Size(128, 22);
+            this.播放器PToolStripMenuItem.Text = "播放器(&P)";
+            this.播放器PToolStripMenuItem.Click += new System.EventHandler(this.播放器PToolStripMenuItem_Click);
             // 
             // 系统SToolStripMenuItem
             // 
@@ -585,7 +585,7 @@ namespace alarm_clock
         private System.Windows.Forms.ToolStripButton toolStripButton2;
         private System.Windows.Forms.ToolStripMenuItem 辅助工具TToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 计时器CToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem bobToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 播放器PToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 系统SToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 添加系统操作ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 添加系统操作SToolStripMenuItem;

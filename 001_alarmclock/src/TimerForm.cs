@@ -908,7 +908,7 @@ namespace alarm_clock
             showClocks();
         }
 
-        private void bobToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 播放器PToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Player p = new Player();
             p.axWindowsMediaPlayer1.URL = "";
