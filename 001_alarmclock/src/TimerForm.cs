@@ -315,12 +315,10 @@ namespace alarm_clock
             if (ToolStripMenuItemStateBar.Checked)
             {
                 statusStrip1.Visible = true;
-                Size s = new Size(listView1.Width,listView1.Height + statusStrip1.Height);
             }
             else
             {
                 statusStrip1.Visible = false;
-                Size s = new Size(listView1.Width, listView1.Height - statusStrip1.Height);
             }
         }
 
@@ -329,12 +327,10 @@ namespace alarm_clock
             if (ToolStripMenuItemToolBar.Checked)
             {
                 toolStrip1.Visible = true;
-                Size s = new Size(listView1.Width, listView1.Height + toolStrip1.Height);
             }
             else
             {
                 toolStrip1.Visible = false;
-                Size s = new Size(listView1.Width, listView1.Height - toolStrip1.Height);
             }
         }
         #endregion
@@ -381,13 +377,13 @@ namespace alarm_clock
                 DateTime Now = DateTime.Now;
                 if (playBaoshi == 0)
                 {
-                    if ((int)controlPanelInfos.isZhengdianBaoshi_ == (int)ControlPanelInfos.isZhengdianBaoshi.false_0 &&
+                    if (controlPanelInfos.isZhengdianBaoshi_ == ControlPanelInfos.isZhengdianBaoshi.false_0 &&
                         Now.Minute == 0 && Now.Second == 0)
                         {
                         playBaoshi = 1;
                         PlayZhengdian();
                     }
-                    else if ((int)controlPanelInfos.isBandianBaoshi_ == (int)ControlPanelInfos.isBandianBaoshi.false_0 &&
+                    else if (controlPanelInfos.isBandianBaoshi_ == ControlPanelInfos.isBandianBaoshi.false_0 &&
                         Now.Minute == 30 && Now.Second == 0)
                     {
                         playBaoshi = 1;
@@ -397,7 +393,7 @@ namespace alarm_clock
                 bool isChanged = false;
                 foreach (ListViewItem item in listView1.Items)
                 {
-                    string zhi = item.SubItems[0].Text.ToString();
+                    string zhi = item.SubItems[0].Text;
                     DateTime d = DateTime.Now;
                     // A row whose time text DateTime.Parse cannot read throws here. The catch
                     // below then ends the tick, so rows after it are not checked on that tick.
@@ -419,7 +415,7 @@ namespace alarm_clock
                             string valid = item.SubItems[2].Text;
                             if (valid.Equals("有效"))
                             {
-                                string command = item.SubItems[1].Text.ToString();
+                                string command = item.SubItems[1].Text;
                                 isChanged = true;
                                 item.SubItems[2].Text = "无效";
                                 acs.setOneClockNotValid(ac);
@@ -467,7 +463,7 @@ namespace alarm_clock
                                     timerTemporaryDeposit.Enabled = true;
                                     // Column 1 holds the command text: a program path or a
                                     // system-operation name.
-                                    string command = item.SubItems[1].Text.ToString();
+                                    string command = item.SubItems[1].Text;
                                     switch (ac.clockType)
                                     {
                                         case AlarmClock.ClockType.prompt:
@@ -693,15 +689,13 @@ namespace alarm_clock
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                string zhi = listView1.SelectedItems[0].Text.ToString();
                 ListView.SelectedIndexCollection sic = listView1.SelectedIndices;
                 // SelectedIndices come in list order, and each delete shifts later rows up by one,
                 // so subtracting i keeps the index right. For example, with rows 2 and 5 selected,
                 // 2 is removed first and the second call deletes 5 - 1 = 4.
                 for (int i = 0; i < sic.Count; i++)
                 {
-                    int a = Convert.ToInt32(sic[i].ToString());
-                    acs.delete(a - i);
+                    acs.delete(sic[i] - i);
                 }
                 //保存
                 WriteClockFile();
@@ -721,13 +715,11 @@ namespace alarm_clock
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                string zhi = listView1.SelectedItems[0].Text.ToString();
                 ListView.SelectedIndexCollection sic = listView1.SelectedIndices;
                 for (int i = 0; i < sic.Count; i++)
                 {
-                    int a = Convert.ToInt32(sic[i].ToString());
                     // Nothing is removed here, so the indices need no adjustment.
-                    acs.setOneClockNotValid(a);
+                    acs.setOneClockNotValid(sic[i]);
                 }
                 //保存
                 WriteClockFile();
@@ -743,12 +735,10 @@ namespace alarm_clock
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                string zhi = listView1.SelectedItems[0].Text.ToString();
                 ListView.SelectedIndexCollection sic = listView1.SelectedIndices;
                 for (int i = 0; i < sic.Count; i++)
                 {
-                    int a = Convert.ToInt32(sic[i].ToString());
-                    acs.setOneClockValid(a);
+                    acs.setOneClockValid(sic[i]);
                 }
                 //保存
                 WriteClockFile();
@@ -773,7 +763,7 @@ namespace alarm_clock
             if(listView1.SelectedIndices.Count > 0)
             {
                 ListView.SelectedIndexCollection sic = listView1.SelectedIndices;
-                int index = Convert.ToInt32(sic[0].ToString());
+                int index = sic[0];
                 // The status bar shows a 1-based position.
                 index = index + 1;
                 toolStripStatusLabelClockIndex.Text = "  闹钟序数：" + index + "     ";
@@ -848,7 +838,6 @@ namespace alarm_clock
         private void TimerForm_SizeChanged(object sender, EventArgs e)
         {
 
-            FormWindowState state = this.WindowState;
             // Minimizing hides the form to the tray icon, since it is not in the taskbar.
             // Resetting to Normal keeps a later Show from bringing it back minimized.
             if (this.WindowState == FormWindowState.Minimized)
@@ -929,7 +918,6 @@ namespace alarm_clock
 
         private void TimerForm_KeyUp(object sender, KeyEventArgs e)
         {
-            string k = e.KeyData.ToString();
             // KeyData text "S, Control" matches Ctrl+S only, not with Shift or Alt. KeyPreview
             // lets the form see the key before the focused control.
             if (e.KeyData.ToString().Equals("S, Control"))
@@ -979,7 +967,6 @@ namespace alarm_clock
 
         private void TimerForm_AutoSizeChanged(object sender, EventArgs e)
         {
-            FormWindowState state = this.WindowState;
         }
 
         private void 控制面板CToolStripMenuItem_Click(object sender, EventArgs e)
