@@ -349,8 +349,7 @@ namespace PersonalApplication
         /// </summary>
         public static SqlConnection Connection()
         {
-            SqlConnection Connection = new SqlConnection(DataOperation.conStr);
-            return Connection;
+            return new SqlConnection(DataOperation.conStr);
         }
         
         //基础操作都放在基础操作里面的con中

@@ -95,13 +95,13 @@ namespace PersonalApplication
             bool flag = true;
            
             byte[] buff = new UTF8Encoding(true).GetBytes(text);
-            FileStream fsRead = new FileStream(path, FileMode.Create, FileAccess.Write);
+            FileStream fsWrite = new FileStream(path, FileMode.Create, FileAccess.Write);
 
             
             try
             {
-                fsRead.Write(buff, 0, buff.Length);
-                fsRead.Flush();
+                fsWrite.Write(buff, 0, buff.Length);
+                fsWrite.Flush();
             }
             catch (Exception)
             {
@@ -110,7 +110,7 @@ namespace PersonalApplication
                 flag = false;
             }
             finally {
-                fsRead.Close();
+                fsWrite.Close();
             }
             return flag; 
         }

@@ -122,8 +122,7 @@ namespace PersonalApplication3
             string result = "";
             try
             {
-                DateTime nowdt = dateTime;
-                result = nowdt.ToString(formatString);
+                result = dateTime.ToString(formatString);
             }
             catch (Exception e)
             {

@@ -108,13 +108,13 @@ namespace PersonalApplication3
         /// <returns></returns>
         public int update(string sql)
         {
-            int gs = 0;
+            int row = 0;
             try
             {
                 // The connection is closed again in finally, whether the statement succeeds or throws.
                 open();
                 OleDbCommand cmd = new OleDbCommand(sql, con);
-                gs = cmd.ExecuteNonQuery();
+                row = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace PersonalApplication3
                 close();
             }
             // A return of 0 can mean either no rows were affected or the update failed.
-            return gs;
+            return row;
         }
         /// <summary>
         /// 更新，不返回数据表
@@ -134,13 +134,13 @@ namespace PersonalApplication3
         /// <returns></returns>
         public int update(string sql, OleDbParameter sp)
         {
-            int gs = 0;
+            int row = 0;
             try
             {
                 open();
                 OleDbCommand cmd = new OleDbCommand(sql, con);
                 cmd.Parameters.Add(sp);
-                gs = cmd.ExecuteNonQuery();
+                row = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace PersonalApplication3
             {
                 close();
             }
-            return gs;
+            return row;
         }
         /// <summary>
         /// 更新，不返回数据表
@@ -159,7 +159,7 @@ namespace PersonalApplication3
         /// <returns></returns>
         public int update(string sql, OleDbParameter[] sps)
         {
-            int gs = 0;
+            int row = 0;
             try
             {
                 open();
@@ -167,7 +167,7 @@ namespace PersonalApplication3
                 // OLE DB binds parameters by position, so the array order must match the order of
                 // the ? placeholders in the SQL text.
                 cmd.Parameters.AddRange(sps);
-                gs = cmd.ExecuteNonQuery();
+                row = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ namespace PersonalApplication3
             {
                 close();
             }
-            return gs;
+            return row;
         }
 
         #endregion OleDb 字段方法
