@@ -12,7 +12,7 @@ using Xunit;
 using static Dialogs;
 
 /// <summary>
-/// The alarm clock's jobs, driven through TimerForm's own handlers on one UI thread.
+/// What the alarm clock does, driven through TimerForm's own handlers on one UI thread.
 /// </summary>
 public class AlarmClockTests
 {
@@ -32,7 +32,7 @@ public class AlarmClockTests
         TimerForm.FilePath = Folder + "/AlarmClock.clocks";
     }
 
-    /// <summary>One window for the jobs that need no fresh start, shown, with an empty list.</summary>
+    /// <summary>One window for the tests that need no fresh start, shown, with an empty list.</summary>
     static TimerForm Window()
     {
         UseFolder();

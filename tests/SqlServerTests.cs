@@ -8,7 +8,7 @@ using DataOperation = PersonalApplication.DataOperation;
 using DataDefinitionOperation = PersonalApplication.DataDefinitionOperation;
 
 /// <summary>
-/// The libraries' database jobs, against the SQL Server stand-in started on a port of the tests' own.
+/// The libraries' database operations, against the SQL Server stand-in started on a port of the tests' own.
 /// </summary>
 public class SqlServerTests
 {
